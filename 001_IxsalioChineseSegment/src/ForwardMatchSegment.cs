@@ -96,6 +96,8 @@ namespace Ixsalio.ChineseSegment
                     else if (NameSegmentList.Contains(currentTwoChars))
                     {
                         result.Append(currentTwoChars);
+                        // both chars of the name are consumed, so the next char is not read twice
+                        i++;
                     }
                     else
                     {
