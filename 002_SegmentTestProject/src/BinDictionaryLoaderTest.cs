@@ -31,14 +31,11 @@ namespace SegmentTestProject
         ///</summary>
         [TestMethod()]
         public void LoadTest() {
-            // Absolute path on a fixed drive; the test only runs where this binary dictionary
-            // exists at exactly this location.
-            string filepath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\bin\FamilyName.bin";
+            // The binary form of the family-name dictionary, copied to the output folder.
+            string filepath = "Dict/bin/FamilyName.bin";
             BinDictionaryLoader target = new BinDictionaryLoader();
             List<string> self_dictionay = target.Load(filepath);
-            // Any non-empty result passes, so this checks that loading yields at least one entry,
-            // not which entries.
-            Assert.IsTrue(self_dictionay.Count > 0);
+            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, self_dictionay);
         }
     }
 }

@@ -35,19 +35,19 @@ namespace SegmentTestProject
         ///</summary>
         [TestMethod()]
         public void WriteBinDictionaryTest() {
-            string filepath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\WordDict.txt";
+            string filepath = "Dict/txt/WordDict.txt";
             TextDictionaryLoader loader = new TextDictionaryLoader();
-            string dictionaryPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\bin\WordDict.bin";
+            string dictionaryPath = "Dict/bin/WordDict.bin";
             BinDictionaryWriter target = new BinDictionaryWriter();
 
             // Reads the same text dictionary as the XML writer test, so both output formats are
             // produced from identical entries.
             List<string> dictionaryData = loader.Load(filepath);
             bool expected = true;
-            // Only the returned success flag is checked; the written binary entries are not read
-            // back here.
             bool actual = target.Write(dictionaryPath, dictionaryData);
             Assert.AreEqual(expected, actual);
+            // The written binary entries are read back with the binary loader.
+            CollectionAssert.AreEqual(dictionaryData, new BinDictionaryLoader().Load(dictionaryPath));
         }
     }
 }

@@ -39,14 +39,14 @@ namespace SegmentTestProject
             // Sample sentence with a stray closing bracket and long organisation names, so longest
             // dictionary matches must be picked among overlapping words.
             string text1 = "江时强）中国长江三峡工程开发总公司，重组中国水利投资集团公司事宜取得实质性进展。";
-            string dictPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\BaseDict.txt";
+            string dictPath = "Dict/txt/BaseDict.txt";
             IDictionaryLoader loader = new TextDictionaryLoader();
             // The dictionary has to be loaded before Segment is called, since matching depends on
             // its entries.
             word_segment.LoadDictionary(loader, dictPath);
-            // Passes as long as segmentation completes without an exception; the result is not
-            // compared.
+            // A long word is followed by its shorter matches and by the dictionary words inside it.
             string text2 = word_segment.Segment(text1);
+            Assert.AreEqual("江/时/强/）中国长江三峡工程开发总公司/中国/长江/三峡/工程/开发/总公司/，重组/中国水利投资集团公司/中国/水利/投资/集团/集团公司/事宜/取得/实质性/实质/进展/。/", text2);
         }
     }
 }

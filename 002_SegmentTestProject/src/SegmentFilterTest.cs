@@ -37,7 +37,7 @@ namespace SegmentTestProject
         ///</summary>
         [TestMethod()]
         public void FilterTest() {
-            string basedictionaryPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\BaseDict.txt";
+            string basedictionaryPath = "Dict/txt/BaseDict.txt";
             IDictionaryLoader baseloader = new TextDictionaryLoader();
             List<string> baseDictionaryData = baseloader.Load(basedictionaryPath);
             // Timing brackets only the Filter call, excluding loading and writing.
@@ -49,9 +49,14 @@ namespace SegmentTestProject
             TextDictionaryWriter writer = new TextDictionaryWriter();
             // Written to a separate file so BaseDict.txt, which the segmentation test also loads,
             // stays unchanged.
-            string newpath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\BaseDict_new.txt";
+            string newpath = "Dict/txt/BaseDict_new.txt";
             bool isok = writer.Write(newpath, baseDictionaryData);
             Assert.IsTrue(isok);
+            // The single char "的" and the second "中国" are removed; the rest keeps its order.
+            List<string> expected = baseloader.Load(basedictionaryPath);
+            expected.Remove("的");
+            expected.RemoveAt(expected.LastIndexOf("中国"));
+            CollectionAssert.AreEqual(expected, baseDictionaryData);
         }
     }
 }

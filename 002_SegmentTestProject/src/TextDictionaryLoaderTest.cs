@@ -36,14 +36,12 @@ namespace SegmentTestProject
         [TestMethod()]
         public void LoadTextDictionaryTest()
         {
-            // Fixed absolute path, like the binary loader test, but pointing at the text form of
-            // the same family-name dictionary.
-            string filepath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\FamilyName.txt";
+            // Like the binary loader test, but pointing at the text form of the same family-name
+            // dictionary.
+            string filepath = "Dict/txt/FamilyName.txt";
             TextDictionaryLoader target = new TextDictionaryLoader();
             List<string> self_dictionay = target.Load(filepath);
-            // Any count above zero passes; the individual entries read from the text file are not
-            // checked.
-            Assert.IsTrue(self_dictionay.Count > 0);
+            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, self_dictionay);
         }
     }
 }

@@ -37,16 +37,17 @@ namespace SegmentTestProject
         public void WriteTextDictionaryTest() {
             // Reads the XML form and writes text to a new file name, so the existing
             // FamilyName.txt is left as it is.
-            string dictionaryPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\xml\FamilyName.xml";
-            string newDictionaryPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\FamilyName_new.txt";
+            string dictionaryPath = "Dict/xml/FamilyName.xml";
+            string newDictionaryPath = "Dict/txt/FamilyName_new.txt";
             XmlDictionaryLoader loader = new XmlDictionaryLoader();
             TextDictionaryWriter target = new TextDictionaryWriter();
 
             List<string> dictionaryData = loader.Load(dictionaryPath);
             bool actual = target.Write(newDictionaryPath, dictionaryData);
-            // Success means Write returned true; the converted entries are not compared with the
-            // XML source.
             Assert.IsTrue(actual);
+            // The XML source holds the family names, and the text written reads back the same.
+            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, dictionaryData);
+            CollectionAssert.AreEqual(dictionaryData, new TextDictionaryLoader().Load(newDictionaryPath));
         }
     }
 }

@@ -36,9 +36,9 @@ namespace SegmentTestProject
         [TestMethod()]
         public void WriteXmlDictionaryTest()
         {
-            string filepath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\txt\WordDict.txt";
+            string filepath = "Dict/txt/WordDict.txt";
             TextDictionaryLoader loader = new TextDictionaryLoader();
-            string dictionaryPath = @"F:\NET Components\ChineseSegment\SegmentTestProject\Dict\xml\WordDict.xml";
+            string dictionaryPath = "Dict/xml/WordDict.xml";
             XmlDictionaryWriter target = new XmlDictionaryWriter();
 
             // The text dictionary is loaded first because its entries become the XML content
@@ -47,9 +47,9 @@ namespace SegmentTestProject
             bool expected = true;
             bool actual;
             actual = target.Write(dictionaryPath, dictionaryData);
-            // Write reports success as a boolean; only that flag is checked, not what ends up in
-            // the XML file.
             Assert.AreEqual(expected, actual);
+            // The written XML entries are read back with the XML loader.
+            CollectionAssert.AreEqual(dictionaryData, new XmlDictionaryLoader().Load(dictionaryPath));
         }
     }
 }
