@@ -40,6 +40,8 @@ namespace SegmentTestProject
             SegmentCountPair word = wordset.Find(pair => pair.Segment == "负增长");
             Assert.IsNotNull(word);
             Assert.AreEqual(3, word.Count);
+            // Pieces seen once are not words.
+            Assert.IsTrue(wordset.TrueForAll(pair => pair.Count >= 2));
         }
     }
 }
