@@ -12,8 +12,8 @@ namespace Ixsalio.ChineseSegment
     /// The following example demonstrates the ForwardMatchSegment
     /// <code>
     /// string text = "南京市长江大桥";
-    /// IChineseSegment forwardSegment = new ForwardMatchSegment();
-    /// string[] words = forwardSegment.Segment(text);
+    /// IWordSegment forwardSegment = new ForwardMatchSegment();
+    /// string words = forwardSegment.Segment(text);
     /// </code>
     /// </example>
     public class ForwardMatchSegment : WordSegmentBase
@@ -195,20 +195,20 @@ namespace Ixsalio.ChineseSegment
                     continue;
                 }
 
-                var sceMatchedElements = this.FindMatchedSegments(maxLenElement.Substring(j), SegmentDictionary.Segments[tmpTwoChars]);
+                var innerMatchedElements = this.FindMatchedSegments(maxLenElement.Substring(j), SegmentDictionary.Segments[tmpTwoChars]);
 
-                var segLenElement = this.ExstractMaxLenSegment(sceMatchedElements);
-                foreach (var item in sceMatchedElements)
+                var innerMaxLenElement = this.ExstractMaxLenSegment(innerMatchedElements);
+                foreach (var item in innerMatchedElements)
                 {
                     result.Append(item);
                     result.Append(Separator);
                 }
-                if (segLenElement.Length > 0)
+                if (innerMaxLenElement.Length > 0)
                 {
-                    result.Append(segLenElement);
+                    result.Append(innerMaxLenElement);
                     result.Append(Separator);
                     // Skips past the inner word found, minus one for the loop's j++.
-                    j += segLenElement.Length - 1;
+                    j += innerMaxLenElement.Length - 1;
                 }
             }
         }
