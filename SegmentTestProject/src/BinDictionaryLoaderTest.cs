@@ -34,8 +34,8 @@ namespace SegmentTestProject
             // The binary form of the family-name dictionary, copied to the output folder.
             string filepath = "Dict/bin/FamilyName.bin";
             BinDictionaryLoader target = new BinDictionaryLoader();
-            List<string> self_dictionay = target.Load(filepath);
-            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, self_dictionay);
+            List<string> dictionaryData = target.Load(filepath);
+            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, dictionaryData);
         }
     }
 }

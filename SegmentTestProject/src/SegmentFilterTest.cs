@@ -45,7 +45,7 @@ namespace SegmentTestProject
             // Filter returns nothing and works on this list, so the list written below is the
             // filtered one.
             SegmentFilter.Filter(baseDictionaryData);
-            TimeSpan now_end = DateTime.Now - now_start;
+            TimeSpan elapsed = DateTime.Now - now_start;
             TextDictionaryWriter writer = new TextDictionaryWriter();
             // Written to a separate file so BaseDict.txt, which the segmentation test also loads,
             // stays unchanged.

@@ -40,8 +40,8 @@ namespace SegmentTestProject
             // dictionary.
             string filepath = "Dict/txt/FamilyName.txt";
             TextDictionaryLoader target = new TextDictionaryLoader();
-            List<string> self_dictionay = target.Load(filepath);
-            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, self_dictionay);
+            List<string> dictionaryData = target.Load(filepath);
+            CollectionAssert.AreEqual(new List<string> { "王", "李", "张", "刘", "陈", "江", "欧阳" }, dictionaryData);
         }
     }
 }
